@@ -2,7 +2,7 @@ internal sealed class _SmallBasicProgram
 {
     private static Microsoft.SmallBasic.Library.Primitive age;
     
-    internal static void _Main()
+    internal static void Main()
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
         Microsoft.SmallBasic.Library.TextWindow.WriteLine(((Microsoft.SmallBasic.Library.Primitive)("enter ur age")));
