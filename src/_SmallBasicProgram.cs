@@ -26,12 +26,12 @@ internal sealed class _SmallBasicProgram
         Microsoft.SmallBasic.Library.Turtle.Move(((Microsoft.SmallBasic.Library.Primitive)(100.0)));
         Microsoft.SmallBasic.Library.Turtle.TurnLeft();
         Microsoft.SmallBasic.Library.Turtle.Move(((Microsoft.SmallBasic.Library.Primitive)(100.0)));
-        Microsoft.SmallBasic.Library.GraphicsWindow.KeyDown += new Microsoft.SmallBasic.Library.SmallBasicCallback(_SmallBasicProgram.ballon);
+        Microsoft.SmallBasic.Library.GraphicsWindow.KeyDown += new Microsoft.SmallBasic.Library.SmallBasicCallback(_SmallBasicProgram.ChangeBackgroundColor);
         Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
     }
     
-    internal static void ballon()
+    internal static void ChangeBackgroundColor()
     {
         Microsoft.SmallBasic.Library.GraphicsWindow.BackgroundColor = Microsoft.SmallBasic.Library.GraphicsWindow.GetRandomColor();
     }
